@@ -1,0 +1,1 @@
+create table personer (id integer primary key, namn varchar(100));
